@@ -55,7 +55,7 @@ public class LockItem : MonoBehaviour
         vc.SetLockItem(this);
         // State is saved per itemIndex under "lockitem_N". A missing key reads as 0, so the item
         // starts locked.
-        available = PlayerPrefs.GetInt("lockitem_" + itemIndex, 0) == 1 ? true : false;
+        available = PlayerPrefs.GetInt("lockitem_" + itemIndex, 0) == 1;
         if (lockOnStart && !available)
         {
             Lock();
